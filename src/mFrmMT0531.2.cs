@@ -9,23 +9,7 @@ using System.Windows.Forms;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using clsCommDB;
-using clsTENPO;
-using clsDBNRI;
-using clsBUNRI;
-using clsBUMON;
-using clsSIIRE;
-using clsMAKER;
-using clsCLASS;
-using clsKMF;
-using clsSNAME;
-using clsSYOHN;
 using clsTANTO;
-using clsREGMF;
-using clsSYSTM;
-using clsTOKNM;
-using clsBAINM;
-using clsMIXMT;
-using cls共通処理;
 using frmMASTER_GET;
 
 namespace MT0531

@@ -1,23 +1,11 @@
 using cntFkeyPanel;
 using cntHaedPanel;
-using cntFkeyPanel86;
-using cntHaedPanel86;
 using Microsoft.VisualBasic;
 using System;
 using System.Diagnostics;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using clsMIXMT;
-using cls共通処理;
-using clsCLASS;
-using clsMAKER;
-using clsSIIRE;
-using clsBUMON;
-using clsBUNRI;
-using clsDBNRI;
-using clsTENPO;
 using clsCommDB;
-using clsSYOHN;
 
 using Type = System.Type;
 using Task = System.Threading.Tasks.Task;
