@@ -1,16 +1,6 @@
-using MT0531;
-using cntHaedPanel;
-using cntFkeyPanel;
-using ModMT0531_Main = MT0531.ModMT0531_Main;
-using NnsTextBox;
-using System;
 using System.Data;
-using System.Windows.Forms;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
-using clsCommDB;
-using clsTANTO;
-using frmMASTER_GET;
 
 namespace MT0531
 {

@@ -1,14 +1,5 @@
-using cntFkeyPanel;
-using cntHaedPanel;
-using Microsoft.VisualBasic;
-using System;
 using System.Diagnostics;
 using System.Runtime.CompilerServices;
-using System.Windows.Forms;
-using clsCommDB;
-
-using Type = System.Type;
-using Task = System.Threading.Tasks.Task;
 
 namespace MT0531
 {
