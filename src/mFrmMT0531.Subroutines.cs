@@ -39,59 +39,43 @@ namespace MT0531
 
 				case 0:
 
-					clsCommDB.mclsCommDB g_clsSY;
-					g_clsSY = ModMT0531_Main.gobjCommDB;
-
 					//見出し処理
-					if (g_clsSY.FncGET_MSG(C_ダミー2, C_ダミー2))
+					if (ModMT0531_Main.gobjCommDB.FncGET_MSG(C_ダミー2, C_ダミー2))
 					{
-						CntFP.mcntFPstrMsg = g_clsSY.mstrMsg_1;
+						CntFP.mcntFPstrMsg = ModMT0531_Main.gobjCommDB.mstrMsg_1;
 					}
 
-					g_clsSY = null;
 					CntFP.cntsubFP_Disp(5);
 					break;
 				case 1:
 
-					clsCommDB.mclsCommDB g_clsSY_1;
-					g_clsSY_1 = ModMT0531_Main.gobjCommDB;
-
 					//見出し処理
-					if (g_clsSY_1.FncGET_MSG(C_ミックスマッチ, C_ミックスマッチ))
+					if (ModMT0531_Main.gobjCommDB.FncGET_MSG(C_ミックスマッチ, C_ミックスマッチ))
 					{
-						CntFP.mcntFPstrMsg = g_clsSY_1.mstrMsg_1;
+						CntFP.mcntFPstrMsg = ModMT0531_Main.gobjCommDB.mstrMsg_1;
 					}
 
 					CntFP.cntsubFP_Disp(5);
-					g_clsSY_1 = null;
 					break;
 				case 2:
 
-					clsCommDB.mclsCommDB g_clsSY_2;
-					g_clsSY_2 = ModMT0531_Main.gobjCommDB;
-
 					//見出し処理
-					if (g_clsSY_2.FncGET_MSG(C_移動先店舗, C_移動先店舗))
+					if (ModMT0531_Main.gobjCommDB.FncGET_MSG(C_移動先店舗, C_移動先店舗))
 					{
-						CntFP.mcntFPstrMsg = g_clsSY_2.mstrMsg_1;
+						CntFP.mcntFPstrMsg = ModMT0531_Main.gobjCommDB.mstrMsg_1;
 					}
 
 					CntFP.cntsubFP_Disp(5);
-					g_clsSY_2 = null;
 					break;
 				default:
 
-					clsCommDB.mclsCommDB g_clsSY_3;
-					g_clsSY_3 = ModMT0531_Main.gobjCommDB;
-
 					//見出し処理
-					if (g_clsSY_3.FncGET_MSG(20, 20))
+					if (ModMT0531_Main.gobjCommDB.FncGET_MSG(20, 20))
 					{
-						CntFP.mcntFPstrMsg = g_clsSY_3.mstrMsg_1;
+						CntFP.mcntFPstrMsg = ModMT0531_Main.gobjCommDB.mstrMsg_1;
 					}
 
 					CntFP.cntsubFP_Disp(5);
-					g_clsSY_3 = null;
 					break;
 			}
 
@@ -155,16 +139,12 @@ namespace MT0531
 				if (mdecRec_Cnt_M == 0)
 				{
 
-					clsCommDB.mclsCommDB g_clsSY;
-					g_clsSY = ModMT0531_Main.gobjCommDB;
-
 					//見出し処理
-					if (g_clsSY.FncGET_MSG(C_レジ番号, C_レジ番号))
+					if (ModMT0531_Main.gobjCommDB.FncGET_MSG(C_レジ番号, C_レジ番号))
 					{
-						Interaction.MsgBox(g_clsSY.mstrMsg_1, MsgBoxStyle.OkOnly, null);
+						Interaction.MsgBox(ModMT0531_Main.gobjCommDB.mstrMsg_1, MsgBoxStyle.OkOnly, null);
 					}
 
-					g_clsSY = null;
 					mTxtBox.Focus();
 					return false;
 
@@ -277,18 +257,13 @@ namespace MT0531
 							}
 							else
 							{
-								clsCommDB.mclsCommDB g_clsSY;
-								g_clsSY = ModMT0531_Main.gobjCommDB;
-
 								//パスワードエラー
-								if (g_clsSY.FncGET_MSG(31, 31))
+								if (ModMT0531_Main.gobjCommDB.FncGET_MSG(31, 31))
 								{
 
-									Interaction.MsgBox(g_clsSY.mstrMsg_1, MsgBoxStyle.OkOnly, null);
+									Interaction.MsgBox(ModMT0531_Main.gobjCommDB.mstrMsg_1, MsgBoxStyle.OkOnly, null);
 
 								}
-
-								g_clsSY = null;
 
 								mblnERR_On = true;
 								subHome_Key_Down(0);
@@ -302,16 +277,11 @@ namespace MT0531
 				else
 				{
 
-					clsCommDB.mclsCommDB g_clsSY;
-					g_clsSY = ModMT0531_Main.gobjCommDB;
-
 					//担当者ＣＤエラー
-					if (g_clsSY.FncGET_MSG(87, 87))
+					if (ModMT0531_Main.gobjCommDB.FncGET_MSG(87, 87))
 					{
-						CntHP.mcntHP_NAME[9] = g_clsSY.mstrMsg_1;
+						CntHP.mcntHP_NAME[9] = ModMT0531_Main.gobjCommDB.mstrMsg_1;
 					}
-
-					g_clsSY = null;
 
 					mblnERR_On = true;
 					subHome_Key_Down(0);
@@ -354,17 +324,13 @@ namespace MT0531
 			int intRC;
 			bool blnRc;
 
-			clsCommDB.mclsCommDB g_clsSY;
-			g_clsSY = ModMT0531_Main.gobjCommDB;
-
 			//見出し処理
-			if (g_clsSY.FncGET_MSG(C_入荷日付, C_入荷日付))
+			if (ModMT0531_Main.gobjCommDB.FncGET_MSG(C_入荷日付, C_入荷日付))
 			{
-				CntFP.mcntFPstrMsg = g_clsSY.mstrMsg_1;
+				CntFP.mcntFPstrMsg = ModMT0531_Main.gobjCommDB.mstrMsg_1;
 
 			}
 
-			g_clsSY = null;
 			CntFP.cntsubFP_Disp(5);
 
 			ModMT0531_Main.gobjCommDB.mstrCSV_Write_Title = Strings.Replace(Strings.Replace(ModMT0531_Main.gHeaderTitle, Conversions.ToString('\u3000'), "", 1, -1, CompareMethod.Binary), " ", "", 1, -1, CompareMethod.Binary) + "ＣＳＶ書出し";
@@ -401,16 +367,12 @@ namespace MT0531
 						if (blnRc)
 						{
 
-							clsCommDB.mclsCommDB g_clsSY_1;
-							g_clsSY_1 = ModMT0531_Main.gobjCommDB;
-
 							//見出し処理
-							if (g_clsSY_1.FncGET_MSG(C_発注日付, C_発注日付))
+							if (ModMT0531_Main.gobjCommDB.FncGET_MSG(C_発注日付, C_発注日付))
 							{
-								CntFP.mcntFPstrMsg = g_clsSY_1.mstrMsg_1;
+								CntFP.mcntFPstrMsg = ModMT0531_Main.gobjCommDB.mstrMsg_1;
 							}
 
-							g_clsSY_1 = null;
 							CntFP.cntsubFP_Disp(5);
 
 							// The folder is remembered only after both header and rows were
@@ -423,45 +385,33 @@ namespace MT0531
 					break;
 				case 1:
 
-					clsCommDB.mclsCommDB g_clsSY_2;
-					g_clsSY_2 = ModMT0531_Main.gobjCommDB;
-
 					//見出し処理
-					if (g_clsSY_2.FncGET_MSG(C_ミックスマッチ, C_ミックスマッチ))
+					if (ModMT0531_Main.gobjCommDB.FncGET_MSG(C_ミックスマッチ, C_ミックスマッチ))
 					{
-						CntFP.mcntFPstrMsg = g_clsSY_2.mstrMsg_1;
+						CntFP.mcntFPstrMsg = ModMT0531_Main.gobjCommDB.mstrMsg_1;
 					}
 
 					CntFP.cntsubFP_Disp(5);
-					g_clsSY_2 = null;
 					break;
 				case 2:
 
-					clsCommDB.mclsCommDB g_clsSY_3;
-					g_clsSY_3 = ModMT0531_Main.gobjCommDB;
-
 					//見出し処理
-					if (g_clsSY_3.FncGET_MSG(C_委託, C_委託))
+					if (ModMT0531_Main.gobjCommDB.FncGET_MSG(C_委託, C_委託))
 					{
-						CntFP.mcntFPstrMsg = g_clsSY_3.mstrMsg_1;
+						CntFP.mcntFPstrMsg = ModMT0531_Main.gobjCommDB.mstrMsg_1;
 					}
 
 					CntFP.cntsubFP_Disp(5);
-					g_clsSY_3 = null;
 					break;
 				default:
 
-					clsCommDB.mclsCommDB g_clsSY_4;
-					g_clsSY_4 = ModMT0531_Main.gobjCommDB;
-
 					//見出し処理
-					if (g_clsSY_4.FncGET_MSG(20, 20))
+					if (ModMT0531_Main.gobjCommDB.FncGET_MSG(20, 20))
 					{
-						CntFP.mcntFPstrMsg = g_clsSY_4.mstrMsg_1;
+						CntFP.mcntFPstrMsg = ModMT0531_Main.gobjCommDB.mstrMsg_1;
 					}
 
 					CntFP.cntsubFP_Disp(5);
-					g_clsSY_4 = null;
 					break;
 
 			}
@@ -494,15 +444,11 @@ namespace MT0531
 			}
 			else
 			{
-				clsCommDB.mclsCommDB g_clsSY;
-				g_clsSY = ModMT0531_Main.gobjCommDB;
-
-				if (g_clsSY.FncGET_MSG(20, 20))
+				if (ModMT0531_Main.gobjCommDB.FncGET_MSG(20, 20))
 				{
-					Interaction.MsgBox(g_clsSY.mstrMsg_1, MsgBoxStyle.OkOnly, null);
+					Interaction.MsgBox(ModMT0531_Main.gobjCommDB.mstrMsg_1, MsgBoxStyle.OkOnly, null);
 				}
 
-				g_clsSY = null;
 				blnRc = false;
 			}
 
@@ -535,15 +481,11 @@ namespace MT0531
 			}
 			else
 			{
-				clsCommDB.mclsCommDB g_clsSY;
-				g_clsSY = ModMT0531_Main.gobjCommDB;
-
-				if (g_clsSY.FncGET_MSG(20, 20))
+				if (ModMT0531_Main.gobjCommDB.FncGET_MSG(20, 20))
 				{
-					Interaction.MsgBox(g_clsSY.mstrMsg_1, MsgBoxStyle.OkOnly, null);
+					Interaction.MsgBox(ModMT0531_Main.gobjCommDB.mstrMsg_1, MsgBoxStyle.OkOnly, null);
 				}
 
-				g_clsSY = null;
 				blnRc = false;
 			}
 
@@ -607,15 +549,11 @@ namespace MT0531
 				// every later column left by one.
 				if ((dr == null))
 				{
-					clsCommDB.mclsCommDB g_clsSY;
-					g_clsSY = ModMT0531_Main.gobjCommDB;
-
-					if (g_clsSY.FncGET_MSG(87, 87))
+					if (ModMT0531_Main.gobjCommDB.FncGET_MSG(87, 87))
 					{
-						Outstr = Outstr + g_clsSY.mstrMsg_1 + ",";
+						Outstr = Outstr + ModMT0531_Main.gobjCommDB.mstrMsg_1 + ",";
 					}
 
-					g_clsSY = null;
 				}
 				else
 				{
@@ -649,15 +587,11 @@ namespace MT0531
 					}
 					else
 					{
-						clsCommDB.mclsCommDB g_clsSY;
-						g_clsSY = ModMT0531_Main.gobjCommDB;
-
-						if (g_clsSY.FncGET_MSG(20, 20))
+						if (ModMT0531_Main.gobjCommDB.FncGET_MSG(20, 20))
 						{
-							Interaction.MsgBox(g_clsSY.mstrMsg_1, MsgBoxStyle.OkOnly, null);
+							Interaction.MsgBox(ModMT0531_Main.gobjCommDB.mstrMsg_1, MsgBoxStyle.OkOnly, null);
 						}
 
-						g_clsSY = null;
 						blnRc = false;
 						// Stops at the first failed write and returns false, so the caller skips
 						// the success message and does not remember the output folder.
@@ -675,15 +609,11 @@ namespace MT0531
 						}
 						else
 						{
-							clsCommDB.mclsCommDB g_clsSY;
-							g_clsSY = ModMT0531_Main.gobjCommDB;
-
-							if (g_clsSY.FncGET_MSG(20, 20))
+							if (ModMT0531_Main.gobjCommDB.FncGET_MSG(20, 20))
 							{
-								Interaction.MsgBox(g_clsSY.mstrMsg_1, MsgBoxStyle.OkOnly, null);
+								Interaction.MsgBox(ModMT0531_Main.gobjCommDB.mstrMsg_1, MsgBoxStyle.OkOnly, null);
 							}
 
-							g_clsSY = null;
 							blnRc = false;
 							break;
 						}
@@ -708,15 +638,11 @@ namespace MT0531
 							}
 							else
 							{
-								clsCommDB.mclsCommDB g_clsSY;
-								g_clsSY = ModMT0531_Main.gobjCommDB;
-
-								if (g_clsSY.FncGET_MSG(20, 20))
+								if (ModMT0531_Main.gobjCommDB.FncGET_MSG(20, 20))
 								{
-									Interaction.MsgBox(g_clsSY.mstrMsg_1, MsgBoxStyle.OkOnly, null);
+									Interaction.MsgBox(ModMT0531_Main.gobjCommDB.mstrMsg_1, MsgBoxStyle.OkOnly, null);
 								}
 
-								g_clsSY = null;
 								blnRc = false;
 								break;
 							}
