@@ -13,7 +13,6 @@ namespace MT0531
 		private int subPDFFile_Out()
 		{
 			int intRC;
-			string stroutFile;
 			ModMT0531_Main.gobjCommDB.mstrCSV_Write_Title = Strings.Replace(Strings.Replace(ModMT0531_Main.gHeaderTitle, Conversions.ToString('\u3000'), "", 1, -1, CompareMethod.Binary), " ", "", 1, -1, CompareMethod.Binary) + "ＰＤＦ書出し";
 
 			// The PDF path always starts from the configured folder; unlike the CSV path, it does
@@ -28,7 +27,6 @@ namespace MT0531
 			//フレームＰＯＰ
 			ModMT0531_Main.gobjCommDB.pfcCSV_Write_Main();
 
-			stroutFile = ModMT0531_Main.gobjCommDB.mstrCSV_Write_File_Name;
 			intRC = ModMT0531_Main.gobjCommDB.mintCSV_Write_Status;
 
 			// Status 0 is a completed save, 1 and 2 are separate outcomes of the dialog, and
@@ -127,7 +125,6 @@ namespace MT0531
 			mdecRec_Cnt_M = obj.gintOutMax;
 			mdecRec_Cnt = obj.gintOutMax;
 
-			obj = null;
 			this.Refresh();
 
 			// A negative gintOutMax makes the method return false silently with no message; only
@@ -320,7 +317,6 @@ namespace MT0531
 			private void subＣＳＶ書出処理()
 		{
 
-			string stroutFile;
 			int intRC;
 			bool blnRc;
 
@@ -351,7 +347,6 @@ namespace MT0531
 			//フレームＰＯＰ
 			ModMT0531_Main.gobjCommDB.pfcCSV_Write_Main();
 
-			stroutFile = ModMT0531_Main.gobjCommDB.mstrCSV_Write_File_Name;
 			intRC = ModMT0531_Main.gobjCommDB.mintCSV_Write_Status;
 
 			switch (intRC)
@@ -499,7 +494,6 @@ namespace MT0531
 			bool blnRc;
 
 			string Outstr;
-			int intColCnt;
 			int intCnt;
 
 			int intCnt2;
@@ -509,10 +503,8 @@ namespace MT0531
 			object[] tenpoKey = new object[1];
 
 			//データ数
-			intColCnt = ModMT0531_Main.gDBTableM.Columns.Count;
 			intCnt = 0;
 			intCnt3 = 0;
-			System.Data.DataRow r = default;
 			System.Data.DataRow dr = default;
 
 			intPreCd = 0;
@@ -524,9 +516,8 @@ namespace MT0531
 
 			blnRc = true;
 
-			foreach (DataRow row in ModMT0531_Main.gDBTableM.Rows)
+			foreach (DataRow r in ModMT0531_Main.gDBTableM.Rows)
 			{
-				r = row;
 				// checked makes a row count past int.MaxValue throw instead of wrapping.
 				intCnt = checked(intCnt + 1);
 				CntFP.mcntFPintPbar[1] = intCnt; //プログレスバーの現在値
