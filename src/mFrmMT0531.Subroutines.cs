@@ -13,13 +13,13 @@ namespace MT0531
 		private int subPDFFile_Out()
 		{
 			int intRC;
-			ModMT0531_Main.gobjCommDB.mstrCSV_Write_Title = Strings.Replace(Strings.Replace(ModMT0531_Main.gHeaderTitle, Conversions.ToString('\u3000'), "", 1, -1, CompareMethod.Binary), " ", "", 1, -1, CompareMethod.Binary) + "ＰＤＦ書出し";
+			ModMT0531_Main.gobjCommDB.mstrCSV_Write_Title = Strings.Replace(Strings.Replace(ModMT0531_Main.gHeaderTitle, "\u3000", ""), " ", "") + "ＰＤＦ書出し";
 
 			// The PDF path always starts from the configured folder; unlike the CSV path, it does
 			// not switch to the last folder used.
 			ModMT0531_Main.gobjCommDB.mstrCSV_Write_Path = ModMT0531_Main.gstrIniPDF_PATH; //前に出力したディレクトリを初期値にする
 
-			ModMT0531_Main.gobjCommDB.mstrCSV_Write_Name = Strings.Replace(Strings.Replace(ModMT0531_Main.gHeaderTitle, Conversions.ToString('\u3000'), "", 1, -1, CompareMethod.Binary), " ", "", 1, -1, CompareMethod.Binary) + "_" + ModMT0531_Main.gstrPGMID + ".PDF";
+			ModMT0531_Main.gobjCommDB.mstrCSV_Write_Name = Strings.Replace(Strings.Replace(ModMT0531_Main.gHeaderTitle, "\u3000", ""), " ", "") + "_" + ModMT0531_Main.gstrPGMID + ".PDF";
 
 			ModMT0531_Main.gobjCommDB.mstrCSV_Write_Filter = "PDFファイル(*.pdf)|*.PDF";
 			ModMT0531_Main.gobjCommDB.mstrCSV_Write_Filter_Chk = ".PDF";
@@ -108,8 +108,8 @@ namespace MT0531
 			obj.gintInTenpo_F = Conversions.ToInteger(txt店舗From.Text);
 			obj.gintInTenpo_T = Conversions.ToInteger(txt店舗To.Text);
 			//取引日
-			obj.gintInDate_F = Conversions.ToInteger(Strings.Replace(txt日付From.Text, "/", "", 1, -1, CompareMethod.Binary));
-			obj.gintInDate_T = Conversions.ToInteger(Strings.Replace(txt日付To.Text, "/", "", 1, -1, CompareMethod.Binary));
+			obj.gintInDate_F = Conversions.ToInteger(Strings.Replace(txt日付From.Text, "/", ""));
+			obj.gintInDate_T = Conversions.ToInteger(Strings.Replace(txt日付To.Text, "/", ""));
 			//ミックスマッチ範囲
 			obj.gintInCd_F = Conversions.ToInteger(txtミックスマッチFrom.Text);
 			obj.gintInCd_T = Conversions.ToInteger(txtミックスマッチTo.Text);
@@ -329,7 +329,7 @@ namespace MT0531
 
 			CntFP.cntsubFP_Disp(5);
 
-			ModMT0531_Main.gobjCommDB.mstrCSV_Write_Title = Strings.Replace(Strings.Replace(ModMT0531_Main.gHeaderTitle, Conversions.ToString('\u3000'), "", 1, -1, CompareMethod.Binary), " ", "", 1, -1, CompareMethod.Binary) + "ＣＳＶ書出し";
+			ModMT0531_Main.gobjCommDB.mstrCSV_Write_Title = Strings.Replace(Strings.Replace(ModMT0531_Main.gHeaderTitle, "\u3000", ""), " ", "") + "ＣＳＶ書出し";
 
 			if (ModMT0531_Main.gintIniCSV_WRITE_Last == 1)
 			{
@@ -339,7 +339,7 @@ namespace MT0531
 			{
 				ModMT0531_Main.gobjCommDB.mstrCSV_Write_Path = ModMT0531_Main.gstrIniCSV_WRITE_PATH;
 			}
-			ModMT0531_Main.gobjCommDB.mstrCSV_Write_Name = Strings.Replace(Strings.Replace(ModMT0531_Main.gHeaderTitle, Conversions.ToString('\u3000'), "", 1, -1, CompareMethod.Binary), " ", "", 1, -1, CompareMethod.Binary) + "_" + ModMT0531_Main.gstrPGMID + ".csv";
+			ModMT0531_Main.gobjCommDB.mstrCSV_Write_Name = Strings.Replace(Strings.Replace(ModMT0531_Main.gHeaderTitle, "\u3000", ""), " ", "") + "_" + ModMT0531_Main.gstrPGMID + ".csv";
 
 			ModMT0531_Main.gobjCommDB.mstrCSV_Write_Filter = "CSVファイル(*.csv)|*.CSV";
 			ModMT0531_Main.gobjCommDB.mstrCSV_Write_Filter_Chk = ".CSV";
@@ -420,7 +420,7 @@ namespace MT0531
 
 			string stredit;
 
-			stredit = Strings.Replace(Strings.Replace(ModMT0531_Main.gHeaderTitle, Conversions.ToString('\u3000'), "", 1, -1, CompareMethod.Binary), " ", "", 1, -1, CompareMethod.Binary) + "(" + ModMT0531_Main.gstrPGMID + ")\r\n";
+			stredit = Strings.Replace(Strings.Replace(ModMT0531_Main.gHeaderTitle, "\u3000", ""), " ", "") + "(" + ModMT0531_Main.gstrPGMID + ")\r\n";
 
 			// The false flag differs from the later calls, which pass true; this call writes the
 			// first line of the file.
