@@ -3,8 +3,8 @@ using System.Windows.Forms;
 
 namespace cntFkeyPanel
 {
-	public delegate void cntFkey_MouseEventHandler(bool e, int intI);
-	public delegate void cntFkey_ClickEventHandler(int intI);
+	public delegate void cntFkey_MouseEventHandler(bool blnDown, int intKey);
+	public delegate void cntFkey_ClickEventHandler(int intKey);
 
 	/// <summary>
 	/// Ｆキー（F1～F12）、メッセージ行、プログレスバー

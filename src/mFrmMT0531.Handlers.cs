@@ -64,9 +64,9 @@ namespace MT0531
 		/// <summary>
 		/// Ｆキー処理（パネルのクリック、キーボードの F1～F12）
 		/// </summary>
-		private void CntFP_cntFkey_Click(int intI)
+		private void CntFP_cntFkey_Click(int intKey)
 		{
-			switch (intI)
+			switch (intKey)
 			{
 				case 3:
 					subHome_Key_Down(0);

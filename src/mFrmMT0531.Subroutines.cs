@@ -208,26 +208,26 @@ namespace MT0531
 			if (!mblnChk_Cancel)
 			{
 
-				bool blnBUMON;
+				bool blnTANTO;
 
-				long lngPOS_No;
+				long lngTANTO;
 
 				//初期化
-				lngPOS_No = Conversions.ToLong(CntHP.mcntHP_NAME[8]);
+				lngTANTO = Conversions.ToLong(CntHP.mcntHP_NAME[8]);
 
 				ModMT0531_Main.gobjTanto.mintKAISYA = ModMT0531_Main.gintIni会社;
-				ModMT0531_Main.gobjTanto.mlngCD = lngPOS_No;
+				ModMT0531_Main.gobjTanto.mlngCD = lngTANTO;
 
-				blnBUMON = ModMT0531_Main.gobjTanto.fncTANTO_Check();
+				blnTANTO = ModMT0531_Main.gobjTanto.fncTANTO_Check();
 
-				if (blnBUMON)
+				if (blnTANTO)
 				{
 					// パスワード照合
 
 					if (!(blnCheck))
 					{
 
-						subTANTO_OK(lngPOS_No);
+						subTANTO_OK(lngTANTO);
 
 
 					}
@@ -238,7 +238,7 @@ namespace MT0531
 						if (ModMT0531_Main.gobjTanto.mintPassWord == 0)
 						{
 
-							subTANTO_OK(lngPOS_No);
+							subTANTO_OK(lngTANTO);
 
 						}
 						else
@@ -249,7 +249,7 @@ namespace MT0531
 							if ((ModMT0531_Main.gobjTanto.mintPassWord == ModMT0531_Main.gobjPassWord.mintPassWord))
 							{
 
-								subTANTO_OK(lngPOS_No);
+								subTANTO_OK(lngTANTO);
 
 							}
 							else
@@ -648,10 +648,10 @@ namespace MT0531
 		/// <summary>
 			/// Ｆキーマウス操作時の入力チェック切替
 			/// </summary>
-			/// <param name="e"></param>
-			/// <param name="intI"></param>
+			/// <param name="blnDown"></param>
+			/// <param name="intKey"></param>
 			/// <remarks></remarks>
-			private void CntFP_cntFkey_Mouse(bool e, int intI)
+			private void CntFP_cntFkey_Mouse(bool blnDown, int intKey)
 		{
 
 			//タグ番号順（From,To の組）の入力項目
@@ -689,9 +689,9 @@ namespace MT0531
 				txtダミー3From, txtダミー3To
 			};
 
-			// Releasing the key, when e is false, turns checks back on for every box and clears
+			// Releasing the key, when blnDown is false, turns checks back on for every box and clears
 			// both flags, so a check that was switched off lasts only while the key is held.
-			if (!e)
+			if (!blnDown)
 			{
 				mblnChk_Cancel = false;
 				mblnFButton_On = false;
@@ -702,7 +702,7 @@ namespace MT0531
 					txtItem.NnsExitCheck = true;
 				}
 			}
-			else if (1 == intI | 3 == intI | 13 == intI)
+			else if (1 == intKey | 3 == intKey | 13 == intKey)
 			{
 				//選択中の項目だけ入力チェックを外す
 				int intTag = Conversions.ToInteger(this.ActiveControl.Tag);
