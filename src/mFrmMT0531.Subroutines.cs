@@ -81,11 +81,11 @@ namespace MT0531
 		}
 
 		/// <summary>
-			/// 特別集計処理
-			/// </summary>
-			/// <returns></returns>
-			/// <remarks></remarks>
-			private bool fcGet_Exec()
+		/// 特別集計処理
+		/// </summary>
+		/// <returns></returns>
+		/// <remarks></remarks>
+		private bool fcGet_Exec()
 		{
 
 			mdecRec_Cnt = 0;
@@ -156,11 +156,11 @@ namespace MT0531
 		}
 
 		/// <summary>
-			/// モード変更　Fキー
-			/// </summary>
-			/// <param name="mode"></param>
-			/// <remarks></remarks>
-			private void subChangeState(int mode)
+		/// モード変更　Fキー
+		/// </summary>
+		/// <param name="mode"></param>
+		/// <remarks></remarks>
+		private void subChangeState(int mode)
 		{
 
 			if (mode == 0)
@@ -193,11 +193,11 @@ namespace MT0531
 		}
 
 		/// <summary>
-			/// 担当者・担当者Lv取得
-			/// </summary>
-			/// <param name="blnCheck"></param>
-			/// <remarks></remarks>
-			private void subTANTO_Get(bool blnCheck)
+		/// 担当者・担当者Lv取得
+		/// </summary>
+		/// <param name="blnCheck"></param>
+		/// <remarks></remarks>
+		private void subTANTO_Get(bool blnCheck)
 		{
 
 			// This starts as an error and is cleared only in subTANTO_OK, so every path that is
@@ -311,10 +311,10 @@ namespace MT0531
 		}
 
 		/// <summary>
-			/// ＣＳＶ書出処理
-			/// </summary>
-			/// <remarks></remarks>
-			private void subＣＳＶ書出処理()
+		/// ＣＳＶ書出処理
+		/// </summary>
+		/// <remarks></remarks>
+		private void subＣＳＶ書出処理()
 		{
 
 			int intRC;
@@ -646,12 +646,12 @@ namespace MT0531
 		}
 
 		/// <summary>
-			/// Ｆキーマウス操作時の入力チェック切替
-			/// </summary>
-			/// <param name="blnDown"></param>
-			/// <param name="intKey"></param>
-			/// <remarks></remarks>
-			private void CntFP_cntFkey_Mouse(bool blnDown, int intKey)
+		/// Ｆキーマウス操作時の入力チェック切替
+		/// </summary>
+		/// <param name="blnDown"></param>
+		/// <param name="intKey"></param>
+		/// <remarks></remarks>
+		private void CntFP_cntFkey_Mouse(bool blnDown, int intKey)
 		{
 
 			//タグ番号順（From,To の組）の入力項目
