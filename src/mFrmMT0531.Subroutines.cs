@@ -17,7 +17,7 @@ namespace MT0531
 
 			// The PDF path always starts from the configured folder; unlike the CSV path, it does
 			// not switch to the last folder used.
-			ModMT0531_Main.gobjCommDB.mstrCSV_Write_Path = ModMT0531_Main.gstrIniPDF_PATH; //前に出力したディレクトリを初期値にする
+			ModMT0531_Main.gobjCommDB.mstrCSV_Write_Path = ModMT0531_Main.gstrIniPDF_PATH;
 
 			ModMT0531_Main.gobjCommDB.mstrCSV_Write_Name = Strings.Replace(Strings.Replace(ModMT0531_Main.gHeaderTitle, "\u3000", ""), " ", "") + "_" + ModMT0531_Main.gstrPGMID + ".PDF";
 
@@ -173,7 +173,7 @@ namespace MT0531
 			}
 
 			// Keys 5 to 8 are enabled only while mbln有効[0] is false.
-			if (!(mbln有効[0]))
+			if (!mbln有効[0])
 			{
 				Fkey[5] = true;
 				Fkey[6] = true;
@@ -224,7 +224,7 @@ namespace MT0531
 				{
 					// パスワード照合
 
-					if (!(blnCheck))
+					if (!blnCheck)
 					{
 
 						subTANTO_OK(lngTANTO);
@@ -246,7 +246,7 @@ namespace MT0531
 
 							ModMT0531_Main.gobjPassWord.ShowDialog();
 
-							if ((ModMT0531_Main.gobjTanto.mintPassWord == ModMT0531_Main.gobjPassWord.mintPassWord))
+							if (ModMT0531_Main.gobjTanto.mintPassWord == ModMT0531_Main.gobjPassWord.mintPassWord)
 							{
 
 								subTANTO_OK(lngTANTO);
@@ -538,7 +538,7 @@ namespace MT0531
 				// A store missing from gdtbTenpo still gets a line; the name column is filled with
 				// message 87, or left out entirely if that message cannot be read, which shifts
 				// every later column left by one.
-				if ((dr == null))
+				if (dr == null)
 				{
 					if (ModMT0531_Main.gobjCommDB.FncGET_MSG(87, 87))
 					{
